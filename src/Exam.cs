@@ -487,11 +487,11 @@ namespace Vocab
 				Assembly assembly = Assembly.GetExecutingAssembly();
 				document.AddCreator(assembly.GetName().Name +" (Version "+assembly.GetName().Version + ")");
 
-				iTextSharp.text.Font fTitle = iTextSharp.text.FontFactory.GetFont(font_path, "Identity-H", title_font_size, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
-				iTextSharp.text.Font fTypeHeader = iTextSharp.text.FontFactory.GetFont(font_path, "Identity-H", font_size, iTextSharp.text.Font.BOLDITALIC, iTextSharp.text.BaseColor.BLACK);
-				iTextSharp.text.Font fHeader = iTextSharp.text.FontFactory.GetFont(font_path, "Identity-H", font_size, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
-				iTextSharp.text.Font fTypeContent = iTextSharp.text.FontFactory.GetFont(font_path, "Identity-H", font_size, iTextSharp.text.Font.ITALIC, iTextSharp.text.BaseColor.BLACK);
-				iTextSharp.text.Font fContent = iTextSharp.text.FontFactory.GetFont(font_path, "Identity-H", font_size, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+				iTextSharp.text.Font fTitle = iTextSharp.text.FontFactory.GetFont(font_path, "Identity-H", title_font_size, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
+				iTextSharp.text.Font fTypeHeader = iTextSharp.text.FontFactory.GetFont(font_path, "Identity-H", font_size, iTextSharp.text.Font.BOLDITALIC, iTextSharp.text.BaseColor.Black);
+				iTextSharp.text.Font fHeader = iTextSharp.text.FontFactory.GetFont(font_path, "Identity-H", font_size, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
+				iTextSharp.text.Font fTypeContent = iTextSharp.text.FontFactory.GetFont(font_path, "Identity-H", font_size, iTextSharp.text.Font.ITALIC, iTextSharp.text.BaseColor.Black);
+				iTextSharp.text.Font fContent = iTextSharp.text.FontFactory.GetFont(font_path, "Identity-H", font_size, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
 				iTextSharp.text.Paragraph ptitle = new iTextSharp.text.Paragraph(title, fTitle);
 				ptitle.Alignment = Element.ALIGN_CENTER;

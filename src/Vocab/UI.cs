@@ -100,6 +100,7 @@ namespace Vocab {
         private void _new_Click(object sender, EventArgs e) {
             if (this.askSave()) {
                 this._list.Items.Clear( );
+                this._vocab = new Vocab( );
                 this.Filename = null;
                 this.Dirty = false;
                 this.setOriginAndDestination( );
@@ -218,6 +219,7 @@ namespace Vocab {
                     viewitem.SubItems[1].Text = item.Destination;
                     viewitem.SubItems[2].Text = item.Type.ToString( );
                     viewitem.Tag = item;
+                    this.Dirty = true;
                 }
             }
         }
@@ -244,7 +246,7 @@ namespace Vocab {
                         this._list.Items.Insert( insertIndex, viewitem );
                     }
                 } else {
-                    for (int i = ai.Destination.Count - 1; i >= 0; --i) {
+                    for (int i = 0; i < ai.Destination.Count; ++i) {
                         Item item = new Item( ai.Origin, ai.Destination[i], ai.ItemType );
                         ListViewItem viewitem = new ListViewItem( new string[] { 
                             item.Origin, 
