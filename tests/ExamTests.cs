@@ -7,8 +7,7 @@ using Xunit;
 
 namespace Vocab.Tests {
     public class ExamTests {
-        static Exam Taken( Vocab vocab, string number, ItemType skipped ) {
-            Exam exam = new Exam( vocab );
+        static Exam Taken( Exam exam, string number, ItemType skipped ) {
             foreach (ToolStripItem type in Forms.Get<ToolStripSplitButton>( exam, "_type" ).DropDownItems) {
                 if (type.Tag != null && (ItemType) type.Tag == skipped) {
                     ( (ToolStripMenuItem) type ).Checked = false;
@@ -51,23 +50,23 @@ namespace Vocab.Tests {
         [Fact]
         public void AsksOnlyTheCheckedTypesInTheChosenDirection( ) {
             Vocab vocab = Vocab.Load( Forms.Database( ) );
-            Exam exam = Taken( vocab, "2", ItemType.Verb );
+            Exam exam = Taken( new Exam( vocab ), "2", ItemType.Verb );
             Assert.Equal( 2, Questions( exam ).Length );
 
             exam = new Exam( vocab );
             Forms.Get<ToolStripMenuItem>( exam, "_destination_to_origin" ).Checked = true;
             Assert.False( Forms.Get<ToolStripMenuItem>( exam, "_origin_to_destination" ).Checked );
-            exam = Taken( vocab, "10", ItemType.Verb );
+            Taken( exam, "10", ItemType.Verb );
             Assert.Equal( 3, Questions( exam ).Length );
             foreach (ExamItem question in Questions( exam )) {
                 Assert.NotEqual( ItemType.Verb, question.Type );
                 Forms.Get<TextBox>( question, "_answer" ).Text = "pomme";
             }
             Forms.Click( exam, "_check" );
-            Assert.Equal( "0 / 3", Forms.Get<ToolStripLabel>( exam, "_result" ).Text );
+            Assert.Equal( "1 / 3", Forms.Get<ToolStripLabel>( exam, "_result" ).Text );
 
             Func<string> message = Forms.OnMessage( DialogResult.OK );
-            Taken( vocab, "many", ItemType.Verb );
+            Taken( new Exam( vocab ), "many", ItemType.Verb );
             Assert.Equal( "You must enter a valid number of questions!", message( ) );
         }
 
@@ -75,7 +74,7 @@ namespace Vocab.Tests {
         public void ChronoCountsUpAndTimerChecksAtZero( ) {
             Vocab vocab = Vocab.Load( Forms.Database( ) );
             vocab = new Vocab( "French", "English", "", "", vocab.Items );
-            Exam exam = Taken( vocab, "3", 0 );
+            Exam exam = Taken( new Exam( vocab ), "3", 0 );
             Assert.Empty( Forms.Get<LinkLabel>( Questions( exam )[0], "_question" ).Links );
             Forms.Call( exam, "_timer_Tick", exam, EventArgs.Empty );
             Assert.Equal( "00:01", Forms.Get<ToolStripTextBox>( exam, "_timer_time" ).Text );
@@ -101,13 +100,12 @@ namespace Vocab.Tests {
 
         [Fact]
         public void ExportsTheExamToPdf( ) {
-            Exam exam = Taken( Vocab.Load( Forms.Database( ) ), "3", ItemType.Verb );
+            Exam exam = Taken( new Exam( Vocab.Load( Forms.Database( ) ) ), "3", ItemType.Verb );
             DocProperties properties = new DocProperties( );
             Forms.Get<TextBox>( properties, "_before" ).Text = "Answer in English.";
             Forms.Get<TextBox>( properties, "_font_path" ).Text = "";
-            Assert.Contains( "(Answer in English.)", Export( exam, properties.Properties ) );
-
             string page = Export( exam, properties.Properties );
+            Assert.Contains( "(Answer in English.)", page );
             Assert.Contains( "(Exam)", page );
             Assert.Contains( "(Question)", page );
             Assert.Contains( "(Noun)", page );
