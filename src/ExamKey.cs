@@ -29,7 +29,7 @@ namespace Vocab
 
 		public override int GetHashCode()
 		{
-			return (this._question == null ? 0 : this._question.GetHashCode()) ^ this._type.GetHashCode();
+			return this._question.GetHashCode() ^ this._type.GetHashCode();
 		}
 	}
 }
