@@ -31,6 +31,13 @@ namespace Vocab.Tests {
             Assert.Equal( 0, ui.Count );
 
             ui = Forms.Open( Forms.Database( ) );
+            message = Forms.OnMessage( DialogResult.OK );
+            Forms.Call( ui, "loadDatabase", filename );
+            Assert.Equal( "There was an error loading the database.", message( ) );
+            Forms.Click( ui, "_save" );
+            ui.Dirty = true;
+            Forms.Click( ui, "_save" );
+            Assert.Null( Vocab.Load( filename ) );
             ui.Filename = System.IO.Path.Combine( filename, "unwritable.voc" );
             message = Forms.OnMessage( DialogResult.OK );
             Forms.Click( ui, "_save" );
@@ -113,8 +120,13 @@ namespace Vocab.Tests {
             Forms.Click( ui, "_search" );
             Assert.Equal( 2, list.SelectedIndices[0] );
 
-            box.Text = "";
+            box.Text = "[";
             Func<string> message = Forms.OnMessage( DialogResult.OK );
+            Forms.Click( ui, "_search" );
+            Assert.Equal( "Could not find \"[\".", message( ) );
+
+            box.Text = "";
+            message = Forms.OnMessage( DialogResult.OK );
             Forms.Click( ui, "_search" );
             Assert.Equal( "Enter a word to search.", message( ) );
         }
@@ -131,10 +143,13 @@ namespace Vocab.Tests {
 
         [Fact]
         public void NewThenCancelSavesAnEmptyDatabase( ) {
-            UI ui = Forms.Open( Forms.Database( ) );
+            string filename = System.IO.Path.GetTempFileName( );
+            new Vocab( "F", "English", "", "", new Item[0] ).Save( filename );
+            UI ui = Forms.Open( filename );
             Forms.OnDialog( "DBProperties", delegate( Form dbp ) { dbp.Close( ); } );
             Forms.Key( ui, Keys.Control | Keys.N );
             Assert.Equal( "Vocab - <unsaved>", ui.Text );
+            Assert.Equal( "http://www.wordreference.com/orde/%s", Forms.Get<string>( ui, "_search_origin" ) );
             ui.Filename = System.IO.Path.GetTempFileName( );
             Forms.Click( ui, "_save" );
             Assert.Empty( Vocab.Load( ui.Filename ).Items );
@@ -155,6 +170,8 @@ namespace Vocab.Tests {
                 Forms.Get<TextBox>( dbp, "_search_destination" ).Text = "http://de/%s";
                 Forms.Get<Button>( dbp, "_ok" ).PerformClick( );
             } );
+            Forms.Key( ui, Keys.Control | Keys.P );
+            Forms.OnDialog( "DBProperties", delegate( Form dbp ) { Forms.Get<Button>( dbp, "_ok" ).PerformClick( ); } );
             Forms.Key( ui, Keys.Control | Keys.P );
 
             Assert.Equal( "A language name needs at least two letters.", refused( ) );

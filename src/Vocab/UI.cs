@@ -167,6 +167,7 @@ namespace Vocab {
         }
 
         private void _properties_Click(object sender, EventArgs e) {
+            this.getVocab( );
             DBProperties dbp = new DBProperties( this._filename, this._vocab );
             if (dbp.ShowDialog( ) == DialogResult.OK) {
                 this.setOriginAndDestination( dbp.OriginLanguage, dbp.DestinationLanguage, dbp.SearchOrigin, dbp.SearchDestination );
@@ -183,9 +184,13 @@ namespace Vocab {
         private void _search_Click(object sender, EventArgs e) {
             string search = this._search_tb.Text;
             if (!String.IsNullOrEmpty( search )) {
-                Regex regex = new Regex( search, RegexOptions.IgnoreCase );
+                Regex regex = null;
+                try {
+                    regex = new Regex( search, RegexOptions.IgnoreCase );
+                } catch (ArgumentException) {
+                }
                 bool gotit = false;
-                for (int i = 0; i < this.Count && !gotit; ++i) {
+                for (int i = 0; regex != null && i < this.Count && !gotit; ++i) {
                     int num = ( i + this._search_index ) % this.Count;
                     if (regex.IsMatch( this[num].Origin ) || regex.IsMatch( this[num].Destination )) {
                         this._list.Items[num].Selected = true;
@@ -313,10 +318,10 @@ namespace Vocab {
 
         #region Methods
         private void loadDatabase( String filename ) {
-            this.Filename = filename;
-
-            this._vocab = Vocab.Load( this.Filename );
-            if (this._vocab != null) {
+            Vocab vocab = Vocab.Load( filename );
+            if (vocab != null) {
+                this.Filename = filename;
+                this._vocab = vocab;
                 this.setOriginAndDestination(
                     this._vocab.OriginLanguage,
                     this._vocab.DestinationLanguage,
@@ -381,6 +386,8 @@ namespace Vocab {
         }
 
         private void setOriginAndDestination() {
+            this._origin_column.Text = "Origin";
+            this._destination_column.Text = "Destination";
             this.setOriginAndDestination( "Origin", "Destination",
                 String.Format( DEFAULT_SEARCH_ENGINE,
                                     this._origin_column.Text.Substring( 0, 2 ).ToLower( ),
