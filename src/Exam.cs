@@ -322,7 +322,7 @@ namespace Vocab
 				bool origin_to_destination = this._origin_to_destination.Checked;
 				string search = origin_to_destination ? this._vocab.SearchOrigin : this._vocab.SearchDestination;
 
-				ItemType type = (ItemType)0;
+				ItemType type = 0;
 				foreach (ToolStripItem item in this._type.DropDownItems)
 					if (((ToolStripMenuItem)item).Checked)
 						type |= (ItemType)item.Tag;
